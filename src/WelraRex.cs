@@ -15,6 +15,7 @@ namespace WelraRex
         [STAThread]
         public static void Main()
         {
+            RegistryKey pritanorRootRegKey = null;
             try
             {
                 string Info = "";
@@ -51,7 +52,6 @@ namespace WelraRex
                 }
                 else if (retString == "y")
                 {
-                    RegistryKey pritanorRootRegKey;
                     string mHomePath;
                     string mPritanorDataset;
                     string mDriveLetter;
@@ -61,7 +61,7 @@ namespace WelraRex
                     pritanorRootRegKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(M_PRITANOR_ROOT_REGISTRY_KEY, true);
                     if (pritanorRootRegKey == null)
                     {
-                        My.MyProject.Computer.Registry.CurrentUser.CreateSubKey(M_PRITANOR_ROOT_REGISTRY_KEY);
+                        My.MyProject.Computer.Registry.CurrentUser.CreateSubKey(M_PRITANOR_ROOT_REGISTRY_KEY).Close();
                         pritanorRootRegKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(M_PRITANOR_ROOT_REGISTRY_KEY, true);
                     }
 
@@ -253,6 +253,10 @@ namespace WelraRex
                 Message = "\r\n" + "\r\n" + "Error: " + Message;
                 Console.WriteLine(Message);
                 goto NoBackup;
+            }
+            finally
+            {
+                if (pritanorRootRegKey != null) pritanorRootRegKey.Close();
             }
 
         // Every path that cancels or fails arrives here. The final ReadLine waits for Enter so the
