@@ -7,7 +7,7 @@ namespace WelraRex
 {
     internal static class WelraRex
     {
-        private const string M_PRITANOR_ROOT_REGISTRY_KEY = "Software\\\\PRITANOR";
+        private const string M_PRITANOR_ROOT_REGISTRY_KEY = "Software\\PRITANOR";
         private const string M_PRITANOR_PATH_VALUE = "PRITANOR-PATH";
         private const string M_PRITANOR_DATASET_VALUE = "PRITANOR-DATASET";
         private const string M_PRITANOR_BACKUP_LOCATION_VALUE = "PRITANOR-BACKUP-LOCATION";
