@@ -54,7 +54,7 @@ namespace WelraRex
                 {
                     string mHomePath;
                     string mPritanorDataset;
-                    string mDriveLetter;
+                    string mBackupLocation;
 
                     // The key is opened writable because the answers below are saved back to it.
                     // If it is missing, it is created and then reopened with write access.
@@ -153,23 +153,23 @@ namespace WelraRex
                         }
                     }
 
-                    mDriveLetter = Conversions.ToString(pritanorRootRegKey.GetValue(M_PRITANOR_BACKUP_LOCATION_VALUE));
-                    if (Strings.Len(mDriveLetter) > 0)
+                    mBackupLocation = Conversions.ToString(pritanorRootRegKey.GetValue(M_PRITANOR_BACKUP_LOCATION_VALUE));
+                    if (Strings.Len(mBackupLocation) > 0)
                     {
-                        Info = "\r\n" + "Do you want to use '" + mDriveLetter + "' as the backup location (y/n)?";
+                        Info = "\r\n" + "Do you want to use '" + mBackupLocation + "' as the backup location (y/n)?";
                         Console.WriteLine(Info);
                         retString = Console.ReadLine();
                         if (retString != "y")
                         {
                             Info = "\r\n" + "Enter the PRITANOR backup location (example: E: or E:\\PRITANOR-Backup)";
                             Console.WriteLine(Info);
-                            mDriveLetter = Console.ReadLine();
+                            mBackupLocation = Console.ReadLine();
 
-                            if (Strings.Len(mDriveLetter) == 0) goto NoBackup;
+                            if (Strings.Len(mBackupLocation) == 0) goto NoBackup;
 
                             try
                             {
-                                pritanorRootRegKey.SetValue(M_PRITANOR_BACKUP_LOCATION_VALUE, mDriveLetter);
+                                pritanorRootRegKey.SetValue(M_PRITANOR_BACKUP_LOCATION_VALUE, mBackupLocation);
                             }
                             catch (Exception)
                             {
@@ -180,13 +180,13 @@ namespace WelraRex
                     {
                         Info = "\r\n" + "Enter the PRITANOR backup location (example: E: or E:\\PRITANOR-Backup)";
                         Console.WriteLine(Info);
-                        mDriveLetter = Console.ReadLine();
+                        mBackupLocation = Console.ReadLine();
 
-                        if (Strings.Len(mDriveLetter) == 0) goto NoBackup;
+                        if (Strings.Len(mBackupLocation) == 0) goto NoBackup;
 
                         try
                         {
-                            pritanorRootRegKey.SetValue(M_PRITANOR_BACKUP_LOCATION_VALUE, mDriveLetter);
+                            pritanorRootRegKey.SetValue(M_PRITANOR_BACKUP_LOCATION_VALUE, mBackupLocation);
                         }
                         catch (Exception)
                         {
@@ -195,14 +195,14 @@ namespace WelraRex
 
                     // A bare drive letter such as "E" becomes "E:", so the path built below reads
                     // "E:\PRITANOR-…" rather than "E\PRITANOR-…".
-                    if (Strings.Len(mDriveLetter) == 1)
+                    if (Strings.Len(mBackupLocation) == 1)
                     {
-                        mDriveLetter += ":";
+                        mBackupLocation += ":";
                     }
 
                     // The three lengths are combined with the non-short-circuit &, so all of them
                     // are evaluated.
-                    if (Strings.Len(mHomePath) > 0 & Strings.Len(mPritanorDataset) > 0 & Strings.Len(mDriveLetter) > 0)
+                    if (Strings.Len(mHomePath) > 0 & Strings.Len(mPritanorDataset) > 0 & Strings.Len(mBackupLocation) > 0)
                     {
                         string fromDir;
                         string toDir;
@@ -218,7 +218,7 @@ namespace WelraRex
                         // the same folder.
                         mDate = DateAndTime.DateString;
 
-                        toDir = mDriveLetter + "\\PRITANOR-" + mDate + "\\" + mPritanorDataset;
+                        toDir = mBackupLocation + "\\PRITANOR-" + mDate + "\\" + mPritanorDataset;
 
                         // CreateDirectory also creates any missing parent folders and does nothing
                         // if the folder already exists.
