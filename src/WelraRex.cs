@@ -18,8 +18,7 @@ namespace WelraRex
             RegistryKey pritanorRootRegKey = null;
             try
             {
-                string Info = "";
-                Info = "\r\n" + "In order to create a backup, you will need to know:";
+                string Info = "\r\n" + "In order to create a backup, you will need to know:";
                 Info += "\r\n";
                 Info += "\r\n" + "1)  The location of PRITANOR.EXE (e.g., C:\\PRITANOR12)";
                 Info += "\r\n" + "2)  The folder name of your PRITANOR Dataset (e.g., CURRENT)";
@@ -232,7 +231,7 @@ namespace WelraRex
                         Info += "\r\n" + "\r\n" + "press Enter to continue" + "\r\n";
 
                         Console.WriteLine(Info);
-                        Info = Console.ReadLine();
+                        Console.ReadLine();
                         return;
                     }
                     else
@@ -249,9 +248,7 @@ namespace WelraRex
             }
             catch (Exception excep)
             {
-                string Message = excep.Message;
-                Message = "\r\n" + "\r\n" + "Error: " + Message;
-                Console.WriteLine(Message);
+                Console.WriteLine("\r\n" + "\r\n" + "Error: " + excep.Message);
                 goto NoBackup;
             }
             finally
@@ -265,7 +262,7 @@ namespace WelraRex
             string backupMsg = "\r\n" + "\r\n" + "No Backup created!" + "\r\n";
             backupMsg += "\r\n" + "\r\n" + "press Enter to continue" + "\r\n";
             Console.WriteLine(backupMsg);
-            backupMsg = Console.ReadLine();
+            Console.ReadLine();
         }
     }
 }
