@@ -199,9 +199,7 @@ namespace WelraRex
                         mBackupLocation += ":";
                     }
 
-                    // The three lengths are combined with the non-short-circuit &, so all of them
-                    // are evaluated.
-                    if (Strings.Len(mHomePath) > 0 & Strings.Len(mPritanorDataset) > 0 & Strings.Len(mBackupLocation) > 0)
+                    if (Strings.Len(mHomePath) > 0 && Strings.Len(mPritanorDataset) > 0 && Strings.Len(mBackupLocation) > 0)
                     {
                         string fromDir;
                         string toDir;
